@@ -1,5 +1,3 @@
-using GBA;
-
 namespace GBAFE_Tilesets
 {
     /// <summary>

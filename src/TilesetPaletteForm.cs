@@ -6,7 +6,6 @@ using System.Drawing;
 using System.IO;
 
 using Nintenlord.ROMHacking.GBA.Graphics;
-using Nintenlord.Collections;
 
 namespace GBAFE_Tilesets
 {

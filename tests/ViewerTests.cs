@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Nintenlord.ROMHacking.GBA;
+using Xunit;
+using static GBAFE_Tilesets.Tests.SyntheticRom;
+
+namespace GBAFE_Tilesets.Tests
+{
+    public class ViewerTests
+    {
+        static Color color_of(int c)
+        {
+            return Color.FromArgb((c & 0x1F) << 3, (c >> 5 & 0x1F) << 3, (c >> 10 & 0x1F) << 3);
+        }
+
+        [Fact]
+        public void start_shows_palette_form_with_fe7_chosen()
+        {
+            using (var form = new TilesetViewerForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.True(((Form)get(form, "PaletteForm")).Visible);
+                Assert.Equal("FE7", ((ComboBox)get(form, "VersionComboBox")).Text);
+                Assert.Equal("0x00C9C9C8", ((TextBox)get(form, "MainChapterTextBox")).Text);
+                Assert.Equal("0x00C9A200", ((TextBox)get(form, "ChapterDataTextBox")).Text);
+            }
+        }
+
+        [Fact]
+        public void load_lists_each_tileset_once_with_its_palettes()
+        {
+            using (var form = loaded_viewer(fe7_image()))
+            {
+                Assert.Equal(new[] { "Tileset 05; Graphics 01,02; 2 entries" },
+                    ((ListBox)get(form, "TilesetListBox")).Items.Cast<string>());
+            }
+        }
+
+        [Fact]
+        public void load_with_custom_tables()
+        {
+            using (var form = new TilesetViewerForm())
+            {
+                form.Show();
+                ((ComboBox)get(form, "VersionComboBox")).SelectedIndex = 3;
+                ((TextBox)get(form, "MainChapterTextBox")).Text = "0x100";
+                ((TextBox)get(form, "ChapterDataTextBox")).Text = "40";
+                ((NumericUpDown)get(form, "ChapterCountSpinner")).Value = 3;
+                ((NumericUpDown)get(form, "ChapterLengthSpinner")).Value = 8;
+                call(form, "load_game", write(image(0x100, 0x40, 8, 0x4000)));
+                Assert.Equal(new[] { "Tileset 05; Graphics 01,02; 2 entries" },
+                    ((ListBox)get(form, "TilesetListBox")).Items.Cast<string>());
+            }
+        }
+
+        [Fact]
+        public void image_shorter_than_tables_has_no_tilesets()
+        {
+            var rom = new GBAROM();
+            rom.OpenROM(write(new byte[0x1000]));
+            Assert.Null(TilesetProcessing.get_unique_tilesets(rom, FEVersion.FE7,
+                TilesetProcessing.DEFAULT_CHAPTER_DATA[FEVersion.FE7]));
+        }
+
+        [Fact]
+        public void view_draws_raw_and_assembled_tiles_in_palette_colours()
+        {
+            using (var form = loaded_viewer(fe7_image()))
+            {
+                ((ListBox)get(form, "TilesetListBox")).SelectedIndex = 0;
+                var palettes = (ListBox)get(form, "PaletteListBox");
+                int pal_4 = palettes.Items.IndexOf("Pal 04");
+                palettes.SelectedIndex = pal_4;
+                var assembled = (Bitmap)get(form, "TilesetImg");
+                var raw = (Bitmap)get(form, "RawTilesetImg");
+                Assert.Equal(new Size(512, 512), assembled.Size);
+                Assert.Equal(new Size(256, 256), raw.Size);
+                Assert.Equal(color_of(COLOR_35_PAL_4).ToArgb(), assembled.GetPixel(3, 4).ToArgb());
+                Assert.Equal(color_of(COLOR_35_PAL_4).ToArgb(), raw.GetPixel(8 + 3, 4).ToArgb());
+
+                palettes.SelectedIndex = 1 - pal_4;
+                Assert.Equal(color_of(COLOR_35).ToArgb(), ((Bitmap)get(form, "TilesetImg")).GetPixel(3, 4).ToArgb());
+            }
+        }
+
+    }
+}
