@@ -55,6 +55,7 @@ namespace GBAFE_Tilesets {
             this.PaletteControlsPanel = new System.Windows.Forms.Panel();
             this.RemovePaletteButton = new System.Windows.Forms.Button();
             this.AddPaletteButton = new System.Windows.Forms.Button();
+            this.TerrainStatsButton = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.RawTilesetPictureBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.TilesetPictureBox)).BeginInit();
             this.MainTable.SuspendLayout();
@@ -341,6 +342,7 @@ namespace GBAFE_Tilesets {
             // 
             this.PaletteControlsPanel.Controls.Add(this.RemovePaletteButton);
             this.PaletteControlsPanel.Controls.Add(this.AddPaletteButton);
+            this.PaletteControlsPanel.Controls.Add(this.TerrainStatsButton);
             this.PaletteControlsPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.PaletteControlsPanel.Location = new System.Drawing.Point(3, 410);
             this.PaletteControlsPanel.Name = "PaletteControlsPanel";
@@ -368,6 +370,17 @@ namespace GBAFE_Tilesets {
             this.AddPaletteButton.Text = "Copy Palette";
             this.AddPaletteButton.UseVisualStyleBackColor = true;
             this.AddPaletteButton.Click += new System.EventHandler(this.AddPaletteButton_Click);
+            // 
+            // TerrainStatsButton
+            // 
+            this.TerrainStatsButton.Enabled = false;
+            this.TerrainStatsButton.Location = new System.Drawing.Point(0, 2);
+            this.TerrainStatsButton.Name = "TerrainStatsButton";
+            this.TerrainStatsButton.Size = new System.Drawing.Size(75, 23);
+            this.TerrainStatsButton.TabIndex = 2;
+            this.TerrainStatsButton.Text = "Copy Terrain";
+            this.TerrainStatsButton.UseVisualStyleBackColor = true;
+            this.TerrainStatsButton.Click += new System.EventHandler(this.TerrainStatsButton_Click);
             // 
             // TilesetViewerForm
             // 
@@ -412,6 +425,7 @@ namespace GBAFE_Tilesets {
         private System.Windows.Forms.Panel PaletteControlsPanel;
         private System.Windows.Forms.Button RemovePaletteButton;
         private System.Windows.Forms.Button AddPaletteButton;
+        private System.Windows.Forms.Button TerrainStatsButton;
         private System.Windows.Forms.CheckBox FogCheckBox;
         private System.Windows.Forms.Label MainChapterLabel;
         private System.Windows.Forms.TextBox MainChapterTextBox;

@@ -178,6 +178,7 @@ namespace GBAFE_Tilesets
             }
 
             this.FERom = new_rom;
+            TerrainStatsButton.Enabled = this.Version == FEVersion.FE7;
 
             // Groups the entries by Item1, Item2 and Item4, the graphics and tileset key. The
             // HashSet removes duplicates, because Tuple compares by value.
@@ -416,6 +417,7 @@ namespace GBAFE_Tilesets
             // The combo box order must match the FEVersion values; the last item, "Custom", is
             // treated as Unknown.
             Version = (FEVersion)VersionComboBox.SelectedIndex;
+            TerrainStatsButton.Enabled = this.FERom != null && Version == FEVersion.FE7;
 
             switch (Version)
             {
@@ -471,6 +473,11 @@ namespace GBAFE_Tilesets
             {
                 load_game(LoadRomDialog.FileName);
             }
+        }
+
+        private void TerrainStatsButton_Click(object sender, System.EventArgs e)
+        {
+            Clipboard.SetText(Terrain_Stats.parsed_terrain_stats(this.FERom, this.Version));
         }
 
         private void TilesetViewerForm_Shown(object sender, System.EventArgs e)

@@ -87,5 +87,29 @@ namespace GBAFE_Tilesets.Tests
             }
         }
 
+        [Fact]
+        public void terrain_stats_button_copies_fe7_table()
+        {
+            var rom = fe7_image();
+            for (int row = 0; row < 6; row++)
+                rom[0xBE44F9 + row * 0x41 + 1] = (byte)(10 + row);
+            rom[0xBE3888 + 1] = 1;
+            rom[0xBE3888 + 0x451 + 1] = 2;
+            rom[0xBE3888 + 0x861 + 1] = 3;
+            using (var form = loaded_viewer(rom))
+            {
+                var button = (Button)get(form, "TerrainStatsButton");
+                button.PerformClick();
+                var lines = Clipboard.GetText().Split(new[] { "\r\n" }, StringSplitOptions.None);
+                Assert.Equal(15, lines[0].Split('\t').Count(x => x.Length > 0) - 2);
+                string zeros = string.Concat(Enumerable.Repeat("0\t", 14));
+                Assert.Equal("Plains\tAvo:\t10\t13\tClear:\t1\t" + zeros, lines[4]);
+                Assert.Equal("\tDef:\t11\t14\tRain:\t2\t" + zeros, lines[5]);
+                Assert.Equal("\tRes:\t12\t15\tSnow:\t3\t" + zeros, lines[6]);
+
+                ((ComboBox)get(form, "VersionComboBox")).SelectedIndex = 0;
+                Assert.False(button.Enabled);
+            }
+        }
     }
 }
