@@ -213,15 +213,17 @@ namespace GBAFE_Tilesets
 				{
 					img.SetPixel(i % img.Width, i / img.Width, this.Palette[i]);
 				}
-				Clipboard.SetImage(img);
+				// Mono's clipboard carries an image only under its type name, and keeps the object
+				// itself, so it gets a copy that outlives img.
+				Clipboard.SetDataObject(new DataObject(new Bitmap(img)), true);
 			}
 		}
 
 		private void PastePaletteImageButton_Click(object sender, EventArgs e)
 		{
-			if (Clipboard.ContainsImage())
+			if (Clipboard.ContainsData(typeof(Bitmap).FullName))
 			{
-				using (Image paste_img = Clipboard.GetImage())
+				using (Image paste_img = (Image)Clipboard.GetData(typeof(Bitmap).FullName))
 				{
 					// The image must hold at least one pixel per colour. Pixels are read row by
 					// row, so any width works, and extra pixels are ignored.

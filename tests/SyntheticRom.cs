@@ -40,18 +40,20 @@ namespace GBAFE_Tilesets.Tests
         }
 
         /// <summary>
-        /// Tile 1 is all colour 3; metatile 0 shows it top left with palette 2, and metatile 1
-        /// uses it again with palette 3.
+        /// Tile 1 is colour 3 on its left half; metatile 0 shows it top left with palette 2, and
+        /// metatiles 1 to 3 use it again with palette 3, palette 6 and, mirrored, palette 2.
         /// </summary>
         internal static byte[] image(int main_table, int chapter_table, int chapter_length, int size)
         {
             var rom = new byte[size];
             var graphics = new byte[64];
-            for (int i = 32; i < 64; i++)
-                graphics[i] = 0x33;
-            var map = new byte[0x2400];
+            for (int i = 32; i < 64; i += 4)
+                graphics[i] = graphics[i + 1] = 0x33;
+            var map = new byte[16 * 9];
             map[0] = 0x01; map[1] = 0x20;
             map[8] = 0x01; map[9] = 0x30;
+            map[16] = 0x01; map[17] = 0x60;
+            map[24] = 0x01; map[25] = 0x24;
             var blocks = new[] { lz77(graphics), lz77(new byte[32]), palette(COLOR_35), palette(COLOR_35_PAL_4), lz77(map) };
             int at = 0x1000;
             for (int i = 0; i < blocks.Length; i++)

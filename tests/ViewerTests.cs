@@ -81,6 +81,10 @@ namespace GBAFE_Tilesets.Tests
                 Assert.Equal(new Size(256, 256), raw.Size);
                 Assert.Equal(color_of(COLOR_35_PAL_4).ToArgb(), assembled.GetPixel(3, 4).ToArgb());
                 Assert.Equal(color_of(COLOR_35_PAL_4).ToArgb(), raw.GetPixel(8 + 3, 4).ToArgb());
+                // Palettes from 5 up show the magenta slots; bit 10 mirrors the tile left to right.
+                Assert.Equal(Color.Magenta.ToArgb(), assembled.GetPixel(32 + 3, 4).ToArgb());
+                Assert.Equal(color_of(COLOR_35_PAL_4).ToArgb(), assembled.GetPixel(48 + 4, 4).ToArgb());
+                Assert.NotEqual(color_of(COLOR_35_PAL_4).ToArgb(), assembled.GetPixel(48 + 3, 4).ToArgb());
 
                 palettes.SelectedIndex = 1 - pal_4;
                 Assert.Equal(color_of(COLOR_35).ToArgb(), ((Bitmap)get(form, "TilesetImg")).GetPixel(3, 4).ToArgb());
@@ -109,6 +113,102 @@ namespace GBAFE_Tilesets.Tests
 
                 ((ComboBox)get(form, "VersionComboBox")).SelectedIndex = 0;
                 Assert.False(button.Enabled);
+            }
+        }
+
+        [Fact]
+        public void choosing_a_game_locks_or_unlocks_its_table_boxes()
+        {
+            using (var form = new TilesetViewerForm())
+            {
+                var version = (ComboBox)get(form, "VersionComboBox");
+                var main = (TextBox)get(form, "MainChapterTextBox");
+                var count = (NumericUpDown)get(form, "ChapterCountSpinner");
+                version.SelectedIndex = 3;
+                Assert.False(main.ReadOnly);
+                Assert.True(main.Enabled && count.Enabled);
+
+                version.SelectedIndex = 2;
+                Assert.True(main.ReadOnly);
+                Assert.False(main.Enabled || count.Enabled);
+                Assert.Equal("0x008B363C", main.Text);
+                Assert.Equal("0x008B0890", ((TextBox)get(form, "ChapterDataTextBox")).Text);
+                Assert.Equal(0x4F, count.Value);
+                Assert.Equal(0x94, ((NumericUpDown)get(form, "ChapterLengthSpinner")).Value);
+            }
+        }
+
+        [Theory]
+        [InlineData("0xZZ")]
+        [InlineData("")]
+        public void address_that_is_not_hex_is_refused(string text)
+        {
+            using (var form = new TilesetViewerForm())
+            {
+                ((ComboBox)get(form, "VersionComboBox")).SelectedIndex = 3;
+                ((TextBox)get(form, "MainChapterTextBox")).Text = text;
+                Assert.False((bool)get(form, "main_chapter_entry_valid"));
+                Assert.Equal(-1, (int)get(form, "main_chapter_value"));
+            }
+        }
+
+        [Fact]
+        public void subtile_palettes_mark_unused_tiles()
+        {
+            using (var form = loaded_viewer(fe7_image()))
+            {
+                var subtiles = ((List<TilesetData>)get(form, "Tilesets"))[0].subtile_palettes();
+                Assert.Equal(0, subtiles[0].Value);
+                // Metatile 1 uses tile 1 with palette 3 after metatile 0 used it with palette 2.
+                Assert.Equal(2, subtiles[1].Value);
+                Assert.True(subtiles[2].IsNothing);
+            }
+            var tsa = new byte[18];
+            tsa[0] = 2;
+            var out_of_range = new TilesetData(Tuple.Create<byte, byte, byte>(1, 2, 5), new byte[0x8000],
+                new List<Tuple<byte, Color[]>>(), tsa);
+            Assert.Null(out_of_range.subtile_palettes());
+        }
+
+        [Fact]
+        public void fog_takes_colours_from_entry_0x50()
+        {
+            using (var form = loaded_viewer(fe7_image()))
+            {
+                ((ListBox)get(form, "TilesetListBox")).SelectedIndex = 0;
+                var palette = (Color[])get(form, "tileset_palette");
+                ((CheckBox)get(form, "FogCheckBox")).Checked = true;
+                var entries = ((Bitmap)get(form, "TilesetImg")).Palette.Entries;
+                Assert.Equal(palette[0x50 + 35], entries[35]);
+                Assert.Equal(Color.Magenta.ToArgb(), entries[240].ToArgb());
+            }
+            var full = Enumerable.Range(0, 256).Select(i => Color.FromArgb(i, 0, 0)).ToArray();
+            using (var bmp = new Bitmap(8, 8, System.Drawing.Imaging.PixelFormat.Format8bppIndexed))
+            {
+                TilesetProcessing.set_tileset_palette(bmp, full);
+                Assert.Equal(full[250].ToArgb(), bmp.Palette.Entries[250].ToArgb());
+            }
+        }
+
+        [Fact]
+        public void copy_and_remove_palette()
+        {
+            using (var form = loaded_viewer(fe7_image()))
+            {
+                ((ListBox)get(form, "TilesetListBox")).SelectedIndex = 0;
+                var palettes = (ListBox)get(form, "PaletteListBox");
+                var remove = (Button)get(form, "RemovePaletteButton");
+                ((Button)get(form, "AddPaletteButton")).PerformClick();
+                Assert.Equal("Pal FF", palettes.Items[2]);
+                Assert.Equal(2, palettes.SelectedIndex);
+
+                remove.PerformClick();
+                Assert.Equal(2, palettes.Items.Count);
+                Assert.Equal(1, palettes.SelectedIndex);
+                remove.PerformClick();
+                Assert.False(remove.Enabled);
+                call(form, "RemovePaletteButton_Click", null, EventArgs.Empty);
+                Assert.Single(palettes.Items);
             }
         }
     }
