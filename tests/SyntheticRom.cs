@@ -73,9 +73,12 @@ namespace GBAFE_Tilesets.Tests
             return image(FE7_MAIN_TABLE, FE7_CHAPTER_TABLE, 0x98, FE7_MAIN_TABLE + 0x40);
         }
 
+        /// <summary>
+        /// One file for every image, since each is read whole when it is opened.
+        /// </summary>
         internal static string write(byte[] rom)
         {
-            string path = Path.GetTempFileName();
+            string path = Path.Combine(Path.GetTempPath(), "GBAFE_Tilesets.Tests.gba");
             File.WriteAllBytes(path, rom);
             return path;
         }
