@@ -104,8 +104,8 @@ namespace GBAFE_Tilesets
                     case Color_Trackbar_Modes.Value:
                         return Color.Black;
                     case Color_Trackbar_Modes.ValueSat:
-                        // Grey at the active colour's brightness, since saturation is 0.
-                        return YetiGraphics.color_from_hsv(0, 0, Active_Color.GetBrightness(), Color_Bit_Depth.R8G8B8);
+                        // Grey at the active colour's HSV value, since saturation is 0.
+                        return YetiGraphics.color_from_hsv(0, 0, Active_Color.GetValue(), Color_Bit_Depth.R8G8B8);
                     default: // Hue
                         return Color.Black;
                 }

@@ -16,7 +16,7 @@ namespace GBAFE_Tilesets
         unsafe internal static void copy_indexed_pixels(Bitmap bmp, Bitmap src, int offset = 0)
         {
             int length = src.Width * src.Height;
-            BitmapData source = src.LockBits(new Rectangle(new Point(), src.Size), ImageLockMode.WriteOnly, src.PixelFormat);
+            BitmapData source = src.LockBits(new Rectangle(new Point(), src.Size), ImageLockMode.ReadOnly, src.PixelFormat);
             byte* source_plt = (byte*)source.Scan0.ToPointer();
             copy_indexed_pixels(bmp, source_plt, length,offset);
             src.UnlockBits(source);
@@ -25,7 +25,7 @@ namespace GBAFE_Tilesets
         unsafe static void copy_indexed_pixels(Bitmap bmp, byte* source, int length2, int offset)
         {
             int length1 = bmp.Width * bmp.Height;
-            BitmapData dest = bmp.LockBits(new Rectangle(new Point(), bmp.Size), ImageLockMode.WriteOnly, bmp.PixelFormat);
+            BitmapData dest = bmp.LockBits(new Rectangle(new Point(), bmp.Size), ImageLockMode.ReadWrite, bmp.PixelFormat);
             byte* dest_plt = (byte*)dest.Scan0;
             copy_indexed_pixels(dest_plt, length1, source, length2, offset);
             bmp.UnlockBits(dest);
@@ -62,7 +62,7 @@ namespace GBAFE_Tilesets
         unsafe internal static void copy_indexed_subtile(Bitmap bmp, Bitmap src, short image_src, byte palette_index, bool h_flip, bool v_flip, Color[] tileset_palette)
         {
             int length1 = src.Width * src.Height;
-            BitmapData source = src.LockBits(new Rectangle(new Point(), src.Size), ImageLockMode.WriteOnly, src.PixelFormat);
+            BitmapData source = src.LockBits(new Rectangle(new Point(), src.Size), ImageLockMode.ReadOnly, src.PixelFormat);
             byte* source_plt = (byte*)source.Scan0.ToPointer();
 
             copy_indexed_subtile(bmp, source_plt, length1, image_src, palette_index, h_flip, v_flip, tileset_palette);
@@ -141,7 +141,7 @@ namespace GBAFE_Tilesets
         unsafe internal static void copy_indexed_subtile(Bitmap bmp, Point loc, Bitmap src, short image_src, byte palette_index, bool h_flip, bool v_flip, Color[] tileset_palette)
         {
             int length1 = src.Width * src.Height;
-            BitmapData source = src.LockBits(new Rectangle(new Point(), src.Size), ImageLockMode.WriteOnly, src.PixelFormat);
+            BitmapData source = src.LockBits(new Rectangle(new Point(), src.Size), ImageLockMode.ReadOnly, src.PixelFormat);
             byte* source_plt = (byte*)source.Scan0.ToPointer();
 
             copy_indexed_subtile(bmp, loc, source_plt, length1, image_src, palette_index, h_flip, v_flip, tileset_palette);
@@ -154,7 +154,7 @@ namespace GBAFE_Tilesets
             int height = bmp.Height;
             int width = bmp.Width;
 
-            BitmapData dest = bmp.LockBits(new Rectangle(new Point(), bmp.Size), ImageLockMode.WriteOnly, bmp.PixelFormat);
+            BitmapData dest = bmp.LockBits(new Rectangle(new Point(), bmp.Size), ImageLockMode.ReadWrite, bmp.PixelFormat);
             byte* dest_plt = (byte*)dest.Scan0;
 
             bool empty = false;
@@ -175,7 +175,7 @@ namespace GBAFE_Tilesets
             int yAdd = (image_src / (256 / 8)) * 8;
 
             // Requires the tile to fit at loc and its last source pixel to lie inside the source.
-            if (loc.X + 7 <= width && loc.Y + 7 <= height && (yAdd + 7) * 256 + (xAdd + 7) < length2)
+            if (loc.X + 7 < width && loc.Y + 7 < height && (yAdd + 7) * 256 + (xAdd + 7) < length2)
             {
                 if (empty)
                 {

@@ -88,6 +88,15 @@ namespace GBAFE_Tilesets.Tests
 
                 palettes.SelectedIndex = 1 - pal_4;
                 Assert.Equal(color_of(COLOR_35).ToArgb(), ((Bitmap)get(form, "TilesetImg")).GetPixel(3, 4).ToArgb());
+
+                // A tile whose last column would fall on the right edge is not drawn into the next row.
+                using (var edge = new Bitmap(16, 16, System.Drawing.Imaging.PixelFormat.Format8bppIndexed))
+                {
+                    var palette = (Color[])get(form, "tileset_palette");
+                    TilesetProcessing.set_tileset_palette(edge, palette);
+                    FEGraphics.copy_indexed_subtile(edge, new Point(9, 0), (Bitmap)get(form, "RawTilesetImg"), 1, 0, true, false, palette);
+                    Assert.Equal(palette[0].ToArgb(), edge.GetPixel(0, 1).ToArgb());
+                }
             }
         }
 
