@@ -144,7 +144,7 @@ namespace GBAFE_Tilesets
         {
             this.ValueHueSpinner.Value = (int)active_color.GetHue();
             this.ValueSaturationSpinner.Value =
-                (int)(active_color.GetHSLSaturation() * (double)this.ValueSaturationSpinner.Maximum);
+                (int)(active_color.GetHSVSaturation() * (double)this.ValueSaturationSpinner.Maximum);
             this.ValueSpinner.Value =
                 (int)(active_color.GetValue() * (double)this.ValueSpinner.Maximum);
         }

@@ -154,7 +154,7 @@ namespace GBAFE_Tilesets
                     case Color_Trackbar_Modes.Hue:
                         return Color.White;
                     case Color_Trackbar_Modes.Value:
-                        return YetiGraphics.color_from_hsv(Active_Color.GetHue(), Active_Color.GetHSLSaturation(), 1.0, Color_Bit_Depth.R8G8B8);
+                        return YetiGraphics.color_from_hsv(Active_Color.GetHue(), Active_Color.GetHSVSaturation(), 1.0, Color_Bit_Depth.R8G8B8);
                     default:
                         return Color.White;
                 }

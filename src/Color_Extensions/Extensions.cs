@@ -15,10 +15,10 @@ namespace Color_Extensions
         }
 
         /// <summary>
-        /// Chroma divided by value, which is the HSV saturation formula despite the name; near-zero
-        /// chroma returns 0, which also avoids dividing by zero for black.
+        /// HSV saturation: chroma divided by value; near-zero chroma returns 0, which also avoids
+        /// dividing by zero for black.
         /// </summary>
-        public static double GetHSLSaturation(this Color color)
+        public static double GetHSVSaturation(this Color color)
         {
             double chroma = color.GetChroma();
 
