@@ -13,7 +13,7 @@ namespace GBAFE_Tilesets
 	{
 		private const int SWATCH_SIZE = 16;
 
-		int TilesetIndex = 0;
+		int ColorIndex = 0;
 		Color[] Palette;
 		bool SelectingIndex = false;
 
@@ -30,7 +30,7 @@ namespace GBAFE_Tilesets
 				if (value == null)
 				{
 					this.Palette = null;
-					this.TilesetIndex = 0;
+					this.ColorIndex = 0;
 					enable_palette_controls(false);
 				}
 				else
@@ -39,8 +39,8 @@ namespace GBAFE_Tilesets
 					Array.Copy(value, this.Palette, this.Palette.Length);
 					// Keeps the current selection when a palette of a different length is set,
 					// clamped into range so the lookup below never indexes past the end.
-					this.TilesetIndex = Math.Max(0, Math.Min(this.TilesetIndex, this.Palette.Length - 1));
-					this.colorSelector1.active_color = this.Palette[this.TilesetIndex];
+					this.ColorIndex = Math.Max(0, Math.Min(this.ColorIndex, this.Palette.Length - 1));
+					this.colorSelector1.active_color = this.Palette[this.ColorIndex];
 					enable_palette_controls(true);
 				}
 
@@ -69,10 +69,10 @@ namespace GBAFE_Tilesets
 				// Swatches are laid out 16 per row, 16 pixels square, and SWATCH_SIZE doubles as
 				// the row width. For example, a click at (40, 20) gives row 1, column 2, so index
 				// 18.
-				this.TilesetIndex = (loc.Y / SWATCH_SIZE) * SWATCH_SIZE + (loc.X / SWATCH_SIZE);
+				this.ColorIndex = (loc.Y / SWATCH_SIZE) * SWATCH_SIZE + (loc.X / SWATCH_SIZE);
 				// Assumes the palette fills the picture box, 256 by 160 pixels, which is 160
 				// colours. A shorter palette throws here when the click lands past its end.
-				this.colorSelector1.active_color = this.Palette[this.TilesetIndex];
+				this.colorSelector1.active_color = this.Palette[this.ColorIndex];
 				
 				enable_palette_controls(true);
 				this.PalettePictureBox.Invalidate();
@@ -104,18 +104,18 @@ namespace GBAFE_Tilesets
 				}
 
 				//Draw the highlight over the selected swatch.
-				if (this.TilesetIndex >= 0)
+				if (this.ColorIndex >= 0)
 				{
 					// The thick black pen is drawn first and the thin white one on top, so the
 					// outline shows on both light and dark swatches.
 					using (Pen p = new Pen(Color.Black, 4))
 					{
-						e.Graphics.DrawRectangle(p, new Rectangle((this.TilesetIndex % 16) * SWATCH_SIZE + 2, (this.TilesetIndex / 16) * SWATCH_SIZE + 2, 12, 12));
+						e.Graphics.DrawRectangle(p, new Rectangle((this.ColorIndex % 16) * SWATCH_SIZE + 2, (this.ColorIndex / 16) * SWATCH_SIZE + 2, 12, 12));
 					}
 
 					using (Pen p = new Pen(Color.White, 2))
 					{
-						e.Graphics.DrawRectangle(p, new Rectangle((this.TilesetIndex % 16) * SWATCH_SIZE + 2, (this.TilesetIndex / 16) * SWATCH_SIZE + 2, 12, 12));
+						e.Graphics.DrawRectangle(p, new Rectangle((this.ColorIndex % 16) * SWATCH_SIZE + 2, (this.ColorIndex / 16) * SWATCH_SIZE + 2, 12, 12));
 					}
 				}
 			}
@@ -149,7 +149,7 @@ namespace GBAFE_Tilesets
 
 		void colorSelector1_ColorEdited(object sender, EventArgs e)
 		{
-			this.Palette[this.TilesetIndex] = this.colorSelector1.active_color;
+			this.Palette[this.ColorIndex] = this.colorSelector1.active_color;
 			this.PalettePictureBox.Invalidate();
 			// Raising the event with no subscriber throws, so the owner must subscribe before any
 			// editing is possible.
