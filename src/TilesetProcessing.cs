@@ -171,14 +171,14 @@ namespace GBAFE_Tilesets {
 						ushort attribute = (ushort)(
 							(tileset_map.Tsa[i * 0x08 + j * 2 + 1] << 8) + tileset_map.Tsa[i * 0x08 + j * 2]);
 						byte pal = (byte)((attribute & 0xF000) >> 0xC);
-						bool x_flip = ((attribute & 0x0800) >> 0xB) == 1;
-						bool y_flip = ((attribute & 0x0400) >> 0xA) == 1;
+						bool v_flip = ((attribute & 0x0800) >> 0xB) == 1;
+						bool h_flip = ((attribute & 0x0400) >> 0xA) == 1;
 						var tile_index = (short)(attribute & 0x03FF);
 						// Palettes 5 and above are mapped to 0xFF.
 						pal = (byte)(pal < 5 ? pal : 0xFF);
 						FEGraphics.copy_indexed_subtile(bmp,
 							new Point(x * 16 + (j % 2 * 8), y * 16 + ((j / 2) * 8)),
-							bmp_raw, tile_index, pal, y_flip, x_flip, tileset_palette);
+							bmp_raw, tile_index, pal, h_flip, v_flip, tileset_palette);
 					}
 				}
 			}
