@@ -52,13 +52,13 @@ namespace GBAFE_Tilesets {
 				// Each index byte selects a 4-byte pointer in the main chapter table.
 				var tileset_obj = rom.ReadPointer(chapter_info.MainChapterTable + data[offset] * 4);
 				var tileset_obj2 = rom.ReadPointer(chapter_info.MainChapterTable + data[offset + 1] * 4);
-				var tleset_pal_offset = rom.ReadPointer(chapter_info.MainChapterTable + data[offset + 2] * 4);
+				var tileset_pal_offset = rom.ReadPointer(chapter_info.MainChapterTable + data[offset + 2] * 4);
 				var tileset_map_offset = rom.ReadPointer(chapter_info.MainChapterTable + data[offset + 3] * 4);
 				// Kept only if the first graphics block and the map decompress and the 0x140-byte
 				// palette fits; the second graphics block is optional.
 				if (tileset_obj < rom.Length && tileset_obj2 < rom.Length &&
 					rom.DecompressLZ77CompressedData(tileset_obj) != null &&
-						tileset_map_offset < rom.Length && tleset_pal_offset + 0x140 <= rom.Length &&
+						tileset_map_offset < rom.Length && tileset_pal_offset + 0x140 <= rom.Length &&
 						rom.DecompressLZ77CompressedData(tileset_map_offset) != null) {
 					tilesets.Add(new Tuple<byte, byte, byte, byte>(data[offset], data[offset + 1], data[offset + 2], data[offset + 3]));
 				}
