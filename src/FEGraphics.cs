@@ -22,12 +22,12 @@ namespace GBAFE_Tilesets
             src.UnlockBits(source);
         }
 
-        unsafe static void copy_indexed_pixels(Bitmap bmp, byte* source, int length2, int offset)
+        unsafe static void copy_indexed_pixels(Bitmap bmp, byte* source, int source_length, int offset)
         {
-            int length1 = bmp.Width * bmp.Height;
+            int dest_length = bmp.Width * bmp.Height;
             BitmapData dest = bmp.LockBits(new Rectangle(new Point(), bmp.Size), ImageLockMode.ReadWrite, bmp.PixelFormat);
             byte* dest_plt = (byte*)dest.Scan0;
-            copy_indexed_pixels(dest_plt, length1, source, length2, offset);
+            copy_indexed_pixels(dest_plt, dest_length, source, source_length, offset);
             bmp.UnlockBits(dest);
         }
 
@@ -44,11 +44,11 @@ namespace GBAFE_Tilesets
         /// Stops at whichever ends first, the destination (after offset) or the source, so a size
         /// mismatch truncates instead of overrunning.
         /// </summary>
-        unsafe private static void copy_indexed_pixels(byte* bitmap, int length1, byte* source, int length2, int offset)
+        unsafe private static void copy_indexed_pixels(byte* bitmap, int dest_length, byte* source, int source_length, int offset)
         {
             // Bytes are copied flat, ignoring stride, so row padding in either bitmap shifts the
             // pixels.
-            for (int index = 0; index + offset < length1 && index < length2; index++)
+            for (int index = 0; index + offset < dest_length && index < source_length; index++)
             {
                 bitmap[index + offset] = source[index];
             }
@@ -61,16 +61,16 @@ namespace GBAFE_Tilesets
         /// </summary>
         unsafe internal static void copy_indexed_subtile(Bitmap bmp, Bitmap src, short image_src, byte palette_index, bool h_flip, bool v_flip, Color[] tileset_palette)
         {
-            int length1 = src.Width * src.Height;
+            int source_length = src.Width * src.Height;
             BitmapData source = src.LockBits(new Rectangle(new Point(), src.Size), ImageLockMode.ReadOnly, src.PixelFormat);
             byte* source_plt = (byte*)source.Scan0.ToPointer();
 
-            copy_indexed_subtile(bmp, source_plt, length1, image_src, palette_index, h_flip, v_flip, tileset_palette);
+            copy_indexed_subtile(bmp, source_plt, source_length, image_src, palette_index, h_flip, v_flip, tileset_palette);
 
             src.UnlockBits(source);
         }
 
-        unsafe private static void copy_indexed_subtile(Bitmap bmp, byte* source, int length2, short image_src, byte palette_index, bool h_flip, bool v_flip, Color[] tileset_palette)
+        unsafe private static void copy_indexed_subtile(Bitmap bmp, byte* source, int source_length, short image_src, byte palette_index, bool h_flip, bool v_flip, Color[] tileset_palette)
         {
             Color[] colors = new Color[16];
 
@@ -98,7 +98,7 @@ namespace GBAFE_Tilesets
 
             // Decodes only a 256x256 source, a tile number below 1024, and a 64-pixel destination;
             // anything else gets a placeholder.
-            if (length2 == 64 * 1024 && image_src < 1024 && width * height == 64) //Normal 8x8 tiles
+            if (source_length == 64 * 1024 && image_src < 1024 && width * height == 64) //Normal 8x8 tiles
             {
 
                 //let's decode the image...
@@ -140,16 +140,16 @@ namespace GBAFE_Tilesets
         /// </summary>
         unsafe internal static void copy_indexed_subtile(Bitmap bmp, Point loc, Bitmap src, short image_src, byte palette_index, bool h_flip, bool v_flip, Color[] tileset_palette)
         {
-            int length1 = src.Width * src.Height;
+            int source_length = src.Width * src.Height;
             BitmapData source = src.LockBits(new Rectangle(new Point(), src.Size), ImageLockMode.ReadOnly, src.PixelFormat);
             byte* source_plt = (byte*)source.Scan0.ToPointer();
 
-            copy_indexed_subtile(bmp, loc, source_plt, length1, image_src, palette_index, h_flip, v_flip, tileset_palette);
+            copy_indexed_subtile(bmp, loc, source_plt, source_length, image_src, palette_index, h_flip, v_flip, tileset_palette);
 
             src.UnlockBits(source);
         }
 
-        unsafe private static void copy_indexed_subtile(Bitmap bmp, Point loc, byte* source, int length2, short image_src, byte palette_index, bool h_flip, bool v_flip, Color[] tileset_palette)
+        unsafe private static void copy_indexed_subtile(Bitmap bmp, Point loc, byte* source, int source_length, short image_src, byte palette_index, bool h_flip, bool v_flip, Color[] tileset_palette)
         {
             int height = bmp.Height;
             int width = bmp.Width;
@@ -175,7 +175,7 @@ namespace GBAFE_Tilesets
             int yAdd = (image_src / (256 / 8)) * 8;
 
             // Requires the tile to fit at loc and its last source pixel to lie inside the source.
-            if (loc.X + 7 < width && loc.Y + 7 < height && (yAdd + 7) * 256 + (xAdd + 7) < length2)
+            if (loc.X + 7 < width && loc.Y + 7 < height && (yAdd + 7) * 256 + (xAdd + 7) < source_length)
             {
                 if (empty)
                 {
@@ -188,7 +188,7 @@ namespace GBAFE_Tilesets
                         }
                     }
                 }
-                else if (length2 != 64 * 1024 || image_src >= 1024)
+                else if (source_length != 64 * 1024 || image_src >= 1024)
                 {
                     for (int yDest = 0; yDest < 8; yDest++)
                     {
