@@ -28,7 +28,7 @@ namespace GBAFE_Tilesets
             set
             {
                 // Only a placeholder; each RGB case overwrites it before the comparison below.
-                int previous_value = this.Value;
+                int new_value = this.Value;
                 
                 this.Active_Color = value;
 
@@ -37,13 +37,13 @@ namespace GBAFE_Tilesets
                     case Color_Trackbar_Modes.Red:
                         // Scales a 0-255 channel onto 0..Maximum, e.g. R = 128 with Maximum 31
                         // gives 128 * 32 / 256 = 16.
-                        previous_value = value.R * (this.Maximum + 1) / 256;
+                        new_value = value.R * (this.Maximum + 1) / 256;
                         break;
                     case Color_Trackbar_Modes.Green:
-                        previous_value = value.G * (this.Maximum + 1) / 256;
+                        new_value = value.G * (this.Maximum + 1) / 256;
                         break;
                     case Color_Trackbar_Modes.Blue:
-                        previous_value = value.B * (this.Maximum + 1) / 256;
+                        new_value = value.B * (this.Maximum + 1) / 256;
                         break;
                     // Hue and the HSL/HSV modes do not derive a position from the colour; they
                     // keep the current Value and only realign the thumb.
@@ -58,10 +58,10 @@ namespace GBAFE_Tilesets
 
                 // Skips the assignment when nothing changed, so no ValueChanged event fires for an
                 // unchanged position.
-                if (this.Value != previous_value)
+                if (this.Value != new_value)
                 {
                     // Clamped because assigning a Value outside Minimum..Maximum throws.
-                    this.Value = Math.Min(this.Maximum, Math.Max(this.Minimum, previous_value));
+                    this.Value = Math.Min(this.Maximum, Math.Max(this.Minimum, new_value));
 
                     this.thumbRectangle.X = this.CurrentTickXCoordinate();
                 }
