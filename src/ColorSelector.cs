@@ -29,8 +29,8 @@ namespace GBAFE_Tilesets
                 // Only ColorChanged is raised here, never ColorEdited. ColorEdited fires only from
                 // the refresh_rgb/hsl/hsv paths that the user's own spinner or trackbar input
                 // starts.
-                if (ColorChangeEnabler != null)
-                    ColorChangeEnabler(this, new EventArgs());
+                if (ColorChangeHandlers != null)
+                    ColorChangeHandlers(this, new EventArgs());
             }
         }
         [DefaultValue(Color_Bit_Depth.None), Browsable(true)]
@@ -58,26 +58,26 @@ namespace GBAFE_Tilesets
 
         internal delegate void BitDepthChangeEventHandler(object sender, BitDepthChangeEventArgs e);
 
-        private BitDepthChangeEventHandler BitDepthChangeEnabler;
+        private BitDepthChangeEventHandler BitDepthChangeHandlers;
         internal event BitDepthChangeEventHandler BitDepthChanged
         {
-            add { BitDepthChangeEnabler += value; }
-            remove { BitDepthChangeEnabler -= value; }
+            add { BitDepthChangeHandlers += value; }
+            remove { BitDepthChangeHandlers -= value; }
         }
 
 
-        private event EventHandler ColorChangeEnabler;
+        private event EventHandler ColorChangeHandlers;
         internal event EventHandler ColorChanged
         {
-            add { ColorChangeEnabler += value; }
-            remove { ColorChangeEnabler -= value; }
+            add { ColorChangeHandlers += value; }
+            remove { ColorChangeHandlers -= value; }
         }
 
-        private event EventHandler ColorEditEnabler;
+        private event EventHandler ColorEditHandlers;
         internal event EventHandler ColorEdited
         {
-            add { ColorEditEnabler += value; }
-            remove { ColorEditEnabler -= value; }
+            add { ColorEditHandlers += value; }
+            remove { ColorEditHandlers -= value; }
         }
 
         public ColorSelector()
@@ -219,8 +219,8 @@ namespace GBAFE_Tilesets
             refresh_hsv_spinners();
             refresh_trackbar_color();
 
-            if (ColorChangeEnabler != null) ColorChangeEnabler(this, new EventArgs());
-            if (ColorEditEnabler != null) ColorEditEnabler(this, new EventArgs());
+            if (ColorChangeHandlers != null) ColorChangeHandlers(this, new EventArgs());
+            if (ColorEditHandlers != null) ColorEditHandlers(this, new EventArgs());
         }
 
         private void refresh_hsl()
@@ -241,10 +241,10 @@ namespace GBAFE_Tilesets
             ValueHueSpinner.Value = LightnessHueSpinner.Value;
             refresh_trackbar_color();
 
-            if (ColorChangeEnabler != null)
-                ColorChangeEnabler(this, new EventArgs());
-            if (ColorEditEnabler != null)
-                ColorEditEnabler(this, new EventArgs());
+            if (ColorChangeHandlers != null)
+                ColorChangeHandlers(this, new EventArgs());
+            if (ColorEditHandlers != null)
+                ColorEditHandlers(this, new EventArgs());
         }
         private void refresh_hsv()
         {
@@ -261,10 +261,10 @@ namespace GBAFE_Tilesets
             LightnessHueSpinner.Value = ValueHueSpinner.Value;
             refresh_trackbar_color();
 
-            if (ColorChangeEnabler != null)
-                ColorChangeEnabler(this, new EventArgs());
-            if (ColorEditEnabler != null)
-                ColorEditEnabler(this, new EventArgs());
+            if (ColorChangeHandlers != null)
+                ColorChangeHandlers(this, new EventArgs());
+            if (ColorEditHandlers != null)
+                ColorEditHandlers(this, new EventArgs());
         }
         #endregion
 
@@ -280,8 +280,8 @@ namespace GBAFE_Tilesets
             // read it to choose the channel scale.
             Bit_Depth = new_bit_depth;
 
-            if (BitDepthChangeEnabler != null)
-                this.BitDepthChangeEnabler(this, new BitDepthChangeEventArgs(new_bit_depth, old_bit_depth));
+            if (BitDepthChangeHandlers != null)
+                this.BitDepthChangeHandlers(this, new BitDepthChangeEventArgs(new_bit_depth, old_bit_depth));
 
             #region Update Range and Precision of RGB spinners
             // The maxima must shrink before refresh_rgb_spinners writes the rescaled values.
