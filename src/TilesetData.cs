@@ -121,14 +121,14 @@ namespace GBAFE_Tilesets
 			{
 				subtile_palettes[i] = new Maybe<byte>();
 			}
-			for (int tileset_index = 0; tileset_index < subtile_palettes.Length; ++tileset_index)
+			for (int tile_index = 0; tile_index < subtile_palettes.Length; ++tile_index)
 			{
 				for (int j = 0; j < 4; ++j)
 				{
 					// Reads four 16-bit little-endian entries per 8-byte tile, for a 2 by 2
 					// arrangement of subtiles. Bits 12 to 15 hold the palette and bits 0 to 9 hold
 					// the subtile number.
-					ushort the_tile = (ushort)((this.Data.Tsa[tileset_index*8 + 2 * j+1] << 8) + this.Data.Tsa[tileset_index * 8 + 2 * j]);
+					ushort the_tile = (ushort)((this.Data.Tsa[tile_index*8 + 2 * j+1] << 8) + this.Data.Tsa[tile_index * 8 + 2 * j]);
 					byte palette_index = (byte)((the_tile & 0xF000)>>12);
 					short graphics_index = (short)(the_tile & 0x3FF);
 
