@@ -211,9 +211,7 @@ namespace GBAFE_Tilesets
             int r = (int)RedSpinner.Value * (0x100 / YetiGraphics.channel_bit_depth(Bit_Depth, Color_Channels.Red));
             int g = (int)GreenSpinner.Value * (0x100 / YetiGraphics.channel_bit_depth(Bit_Depth, Color_Channels.Green));
             int b = (int)BlueSpinner.Value * (0x100 / YetiGraphics.channel_bit_depth(Bit_Depth, Color_Channels.Blue));
-            Color TempColor = Color.FromArgb(0xFF, r, g, b);
-
-            Active_Color = TempColor;
+            Active_Color = Color.FromArgb(0xFF, r, g, b);
 
             refresh_hsl_spinners();
             refresh_hsv_spinners();
@@ -227,12 +225,10 @@ namespace GBAFE_Tilesets
         {
             // The hue spinner Maximum is 360, so this factor is 1. Saturation and lightness are
             // scaled from 0..Maximum (255) down to 0..1.
-            Color TempColor = YetiGraphics.color_from_hsl(
+            Active_Color = YetiGraphics.color_from_hsl(
                 (double)LightnessHueSpinner.Value * (360.0d / (double)LightnessHueSpinner.Maximum),
                 (double)LightnessSaturationSpinner.Value / (double)LightnessSaturationSpinner.Maximum,
                 (double)LightnessSpinner.Value / (double)LightnessSpinner.Maximum, Bit_Depth);
-
-            Active_Color = TempColor;
 
             refresh_rgb_spinners();
             refresh_hsv_spinners();
@@ -248,12 +244,10 @@ namespace GBAFE_Tilesets
         }
         private void refresh_hsv()
         {
-            Color TempColor = YetiGraphics.color_from_hsv(
+            Active_Color = YetiGraphics.color_from_hsv(
                 (double)ValueHueSpinner.Value * (360.0d / (double)ValueHueSpinner.Maximum),
                 (double)ValueSaturationSpinner.Value / (double)ValueSaturationSpinner.Maximum,
                 (double)ValueSpinner.Value / (double)ValueSpinner.Maximum, Bit_Depth);
-
-            Active_Color = TempColor;
 
             refresh_rgb_spinners();
             refresh_hsl_spinners();

@@ -226,7 +226,7 @@ namespace GBAFE_Tilesets
                 return 0;
 
             return this.ticksRectangle.X + (int)((float)(this.ticksRectangle.Width *
-                (this.Value - this.Minimum)) / (float)(this.Maximum -
+                (this.Value - this.Minimum)) / (this.Maximum -
                 this.Minimum)) - 4;
         }
         /// <summary>

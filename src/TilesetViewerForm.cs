@@ -139,7 +139,6 @@ namespace GBAFE_Tilesets
             // Rebuilds Chapter_Info from the current version or custom fields, so the load always
             // uses the settings shown when it starts.
             refresh_chapter_info();
-            var chapter_info = this.chapter_info;
 
             var new_rom = new GBAROM();
             new_rom.OpenROM(filename);
@@ -328,8 +327,6 @@ namespace GBAFE_Tilesets
                 this.TilesetImg.Dispose();
                 this.TilesetImg = null;
             }
-
-            var chapter_info = this.chapter_info;
 
             this.TilesetImg = TilesetProcessing.load_tileset_graphic(
                 this.FERom,

@@ -202,17 +202,13 @@ namespace GBAFE_Tilesets
         }
 
         /// <summary>
-        /// Truncates each channel down to a multiple of the new step; the old depth values are not
-        /// used in the result.
+        /// Truncates each channel down to a multiple of the new step; old_bit_depth is not used.
         /// </summary>
         public static Color convert_color_bit_depth(Color color, Color_Bit_Depth new_bit_depth,
             Color_Bit_Depth old_bit_depth) {
             int new_red_depth = channel_bit_depth(new_bit_depth, Color_Channels.Red);
             int new_green_depth = channel_bit_depth(new_bit_depth, Color_Channels.Green);
             int new_blue_depth = channel_bit_depth(new_bit_depth, Color_Channels.Blue);
-            int old_red_depth = channel_bit_depth(old_bit_depth, Color_Channels.Red);
-            int old_green_depth = channel_bit_depth(old_bit_depth, Color_Channels.Green);
-            int old_blue_depth = channel_bit_depth(old_bit_depth, Color_Channels.Blue);
             return Color.FromArgb(color.R / (0x100 / new_red_depth) * (0x100 / new_red_depth),
                 color.G / (0x100 / new_green_depth) * (0x100 / new_green_depth),
                 color.B / (0x100 / new_blue_depth) * (0x100 / new_blue_depth));
